@@ -43,7 +43,7 @@ public class MenuTests : GameTest
     public void StageTenOpensTheFiveBoughtLevelsAndStagesFifteenToSeventeenTheLastThree()
     {
         PlayerPrefs.SetInt("TreeTaked_stage10", 2);
-        PlayerPrefs.SetInt("TreeTaked_stage15", 3);
+        PlayerPrefs.SetInt("TreeTaked_stage15", 2);
         PlayerPrefs.SetInt("TreeTaked_stage16", 1);
         PlayerPrefs.SetInt("TreeTaked_stage17", 2);
         var m = LoadMenu();
@@ -59,12 +59,16 @@ public class MenuTests : GameTest
     [Fact]
     public void EachLevelShowsThePictureOfItsSavedBest()
     {
-        for (int stage = 1; stage <= 18; stage++) PlayerPrefs.SetInt("TreeTaked_stage" + stage, (stage + 1) % 4);
-        var m = LoadMenu();
-        Engine.Tap(m.Play);
-        Frames(1);
-        for (int stage = 1; stage <= 18; stage++)
-            Assert.Same(m.Ratings[(stage + 1) % 4], GameObject.Find("ScoresMenu" + stage).GetComponent<Image>().sprite);
+        for (int shift = 0; shift < 4; shift++)
+        {
+            for (int stage = 1; stage <= 18; stage++) PlayerPrefs.SetInt("TreeTaked_stage" + stage, (stage + shift) % 4);
+            var m = LoadMenu();
+            for (int i = 10; i < 15; i++) m.Levels[i].SetActive(true);
+            Engine.Tap(m.Play);
+            Frames(1);
+            for (int stage = 1; stage <= 18; stage++)
+                Assert.Same(m.Ratings[(stage + shift) % 4], GameObject.Find("ScoresMenu" + stage).GetComponent<Image>().sprite);
+        }
     }
 
     [Fact]
