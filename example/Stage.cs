@@ -23,9 +23,10 @@ public class Stage
         return o;
     }
 
-    static GameObject Button(string name, GameObject parent = null)
+    /// <summary>A tappable object with its click sound.</summary>
+    public static GameObject Button(string name, GameObject parent = null, bool active = true)
     {
-        var o = Make(name, parent);
+        var o = Make(name, parent, active);
         o.AddComponent<BoxCollider>();
         o.AddComponent<AudioSource>();
         return o;

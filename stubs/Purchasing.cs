@@ -78,15 +78,17 @@ namespace UnityEngine.Purchasing
         /// <summary>Stand-in only, for a test's own call: the store approves the paid product.</summary>
         public static void ApprovePurchase(string productId)
         {
-            var product = products.FirstOrDefault(p => p.definition.id == productId);
+            var product = Find(productId);
             if (product != null) listener.ProcessPurchase(new PurchaseEventArgs(product));
         }
+
+        static Product Find(string productId) => products.FirstOrDefault(p => p.definition.id == productId);
 
         class Store : IStoreController, IExtensionProvider
         {
             public void InitiatePurchase(string productId)
             {
-                var product = products.FirstOrDefault(p => p.definition.id == productId);
+                var product = Find(productId);
                 listener.OnPurchaseFailed(product, product == null ? PurchaseFailureReason.ProductUnavailable : PurchaseFailureReason.PaymentDeclined);
             }
         }

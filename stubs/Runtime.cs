@@ -57,14 +57,16 @@ namespace UnityEngine
         public static void DeleteAll()
         {
             Prefs.Clear();
-            File.WriteAllText(FileName, JsonSerializer.Serialize(Prefs));
+            Save();
         }
 
         static void Set(string key, string value)
         {
             Prefs[key] = value;
-            File.WriteAllText(FileName, JsonSerializer.Serialize(Prefs));
+            Save();
         }
+
+        static void Save() => File.WriteAllText(FileName, JsonSerializer.Serialize(Prefs));
     }
 
     public class AudioClip : Object { }

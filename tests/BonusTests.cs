@@ -142,14 +142,13 @@ public class BonusTests : GameTest
         move.enabled = false;
         var shown = Stage.Make("Shown", null, false);
         var hidden = Stage.Make("Hidden");
-        var button = Stage.Make("PlayBonus");
-        button.AddComponent<BoxCollider>();
+        var button = Stage.Button("PlayBonus");
         var play = button.AddComponent<PlayBounus>();
         play.StartVisible = new[] { shown };
         play.StartNotVisible = new[] { hidden };
         play.TogVisible = new[] { hidden };
         play.TogNotVisible = new[] { shown, button };
-        play.Audio = button.AddComponent<AudioSource>();
+        play.Audio = button.GetComponent<AudioSource>();
         play.MoveWhile = move;
         play.TimeGlobal = 12.5f;
         var timeUp = Stage.Make("TimeUp").AddComponent<TimeUpSound>();

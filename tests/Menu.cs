@@ -15,14 +15,6 @@ public class Menu
     public Sprite[] Ratings = { Stage.Blank("rating0"), Stage.Blank("rating1"), Stage.Blank("rating2"), Stage.Blank("rating3") };
     public Sprite[] Opened = new Sprite[17];
 
-    static GameObject Button(string name, GameObject parent = null, bool active = true)
-    {
-        var o = Stage.Make(name, parent, active);
-        o.AddComponent<BoxCollider>();
-        o.AddComponent<AudioSource>();
-        return o;
-    }
-
     public static Menu Build()
     {
         var m = Current = new Menu();
@@ -52,12 +44,12 @@ public class Menu
         m.CoinMeter = Stage.Make("CoinMeter", canvas);
         m.CoinMeter.AddComponent<Text>();
         m.CoinMeter.AddComponent<CoinInMenu>();
-        m.Play = Button("Play", canvas);
-        m.How = Button("How", canvas);
+        m.Play = Stage.Button("Play", canvas);
+        m.How = Stage.Button("How", canvas);
         m.HowPanel = Stage.Make("HowPanel", canvas, false);
-        m.HowClose = Button("HowClose", m.HowPanel);
+        m.HowClose = Stage.Button("HowClose", m.HowPanel);
         m.MenuObjects = new[] { m.Logo, m.Play, m.How };
-        m.Arrow = Button("Arrow", canvas, false);
+        m.Arrow = Stage.Button("Arrow", canvas, false);
 
         var play = m.Play.AddComponent<ListOnButtonPlay>();
         play.List = m.Backlevels;
@@ -82,8 +74,8 @@ public class Menu
         close.OffHowTo = m.HowPanel;
         close.Audio = m.HowClose.GetComponent<AudioSource>();
 
-        m.SoundOn = Button("SoundOn", canvas);
-        m.SoundOff = Button("SoundOff", canvas, false);
+        m.SoundOn = Stage.Button("SoundOn", canvas);
+        m.SoundOff = Stage.Button("SoundOff", canvas, false);
         var on = m.SoundOn.AddComponent<On>();
         on.Off = m.SoundOff;
         on.Onn = m.SoundOn;

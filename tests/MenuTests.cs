@@ -123,10 +123,8 @@ public class MenuTests : GameTest
         Assert.Equal(1, AudioListener.volume);
         Assert.True(again.SoundOn.activeSelf && !again.SoundOff.activeSelf);
 
-        var tap = Stage.Make("Tap");
-        tap.AddComponent<BoxCollider>();
+        var tap = Stage.Button("Tap");
         tap.AddComponent<PlaySoundOnTap>().Sound = new AudioClip();
-        tap.AddComponent<AudioSource>();
         Engine.Tap(tap);
         Assert.True(tap.GetComponent<AudioSource>().isPlaying);
     }
