@@ -6,7 +6,7 @@ public class Music : MonoBehaviour
     public AudioSource audioa;
     /// <summary>
     /// This is static, so it survives scene loads. Only the first Music to start plays, and any
-    /// later one stops its own source.
+    /// later one stops its own source and is destroyed.
     /// </summary>
     public static bool muze;
 
@@ -23,6 +23,8 @@ public class Music : MonoBehaviour
         else
         {
             audioa.Stop();
+            // A later copy, from the scene loaded again, goes so that only the first one is kept.
+            Destroy(gameObject);
         }
 
     

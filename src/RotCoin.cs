@@ -5,10 +5,10 @@ public class RotCoin : MonoBehaviour
     public float rotSpeed;
    
 
-    void Update()
+    void FixedUpdate()
     {
 
-        // Rotates by a fixed angle per frame, so the speed depends on frame rate.
+        // Rotates by a fixed angle per physics step, so the speed does not depend on frame rate.
         transform.rotation *= Quaternion.Euler(0, 0, rotSpeed);
 
     }

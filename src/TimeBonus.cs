@@ -16,17 +16,20 @@ public class TimeBonus : MonoBehaviour
         // throw.
         if (PlayerPrefs.GetInt("A")!=1)
         {
-            // The time is stored as a string in the current culture's format. Parse in Update
-            // reads it back with the culture in effect at that moment.
-            PlayerPrefs.SetString("YTime", System.DateTime.Now.ToString());
+            // The time is stored in the round-trip format, which reads back the same under any
+            // culture.
+            PlayerPrefs.SetString("YTime", System.DateTime.Now.ToString("o"));
             PlayerPrefs.SetInt("A", 1);
         }
     }
 
     private void Update()
     {
-        // Parsing runs every frame. Days counts only whole days: 23h59m gives 0.
-        System.DateTime oldTime = System.DateTime.Parse(PlayerPrefs.GetString("YTime"));
+        // Parsing runs every frame. Days counts only whole days: 23h59m gives 0. A time saved
+        // before the round-trip format is read in the current culture, as it was written.
+        System.DateTime oldTime;
+        if (!System.DateTime.TryParseExact(PlayerPrefs.GetString("YTime"), "o", System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.RoundtripKind, out oldTime))
+            oldTime = System.DateTime.Parse(PlayerPrefs.GetString("YTime"));
         System.TimeSpan different = System.DateTime.Now.Subtract(oldTime);
 
         if (different.Days>0)
@@ -43,6 +46,6 @@ public class TimeBonus : MonoBehaviour
         SceneManager.LoadScene(19);
         gameObject.GetComponent<Image>().sprite = NotActiveSprite;
         gameObject.GetComponent<Collider>().enabled = false;
-        PlayerPrefs.SetString("YTime", System.DateTime.Now.ToString());
+        PlayerPrefs.SetString("YTime", System.DateTime.Now.ToString("o"));
     }
 }

@@ -19,6 +19,14 @@ namespace UnityEngine
         {
             (target as GameObject ?? ((Component)target).gameObject).kept = true;
         }
+
+        /// <summary>Removes the game object, with its children, from the scene.</summary>
+        public static void Destroy(Object obj)
+        {
+            Engine.objects.RemoveAll(o => Under(o.transform, (GameObject)obj));
+        }
+
+        static bool Under(Transform t, GameObject root) => t != null && (t.gameObject == root || Under(t.parent, root));
     }
 
     public sealed class GameObject : Object

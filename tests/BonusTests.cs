@@ -1,4 +1,6 @@
 using System;
+using System.Globalization;
+using System.IO;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
@@ -108,12 +110,10 @@ public class BonusTests : GameTest
     public void TheDailyBonusOpensADayAfterItWasLastTaken()
     {
         Engine.Scenes[19] = () => Stage.Make("Bonus");
-        var button = Stage.Make("DailyBonus");
-        var bonus = button.AddComponent<TimeBonus>();
-        bonus.ActiveSprite = Stage.Blank("active");
-        bonus.NotActiveSprite = Stage.Blank("inactive");
-        button.AddComponent<Image>().sprite = bonus.NotActiveSprite;
-        button.AddComponent<BoxCollider>().enabled = false;
+        var culture = CultureInfo.CurrentCulture;
+        CultureInfo.CurrentCulture = new CultureInfo("en-US");
+        var button = DailyBonus();
+        var bonus = button.GetComponent<TimeBonus>();
         Frames(2);
         Assert.True(DateTime.Now - DateTime.Parse(PlayerPrefs.GetString("YTime")) < TimeSpan.FromMinutes(1));
         PlayerPrefs.SetString("YTime", DateTime.Now.AddHours(-23).ToString());
@@ -129,6 +129,36 @@ public class BonusTests : GameTest
         Assert.Same(bonus.NotActiveSprite, button.GetComponent<Image>().sprite);
         Assert.False(button.GetComponent<Collider>().enabled);
         Assert.True(DateTime.Now - DateTime.Parse(PlayerPrefs.GetString("YTime")) < TimeSpan.FromMinutes(1));
+
+        // The next session runs under another locale and reads the time taken under this one.
+        var log = new StringWriter();
+        Console.SetError(log);
+        try
+        {
+            CultureInfo.CurrentCulture = new CultureInfo("th-TH");
+            button = DailyBonus();
+            Frames(2);
+        }
+        finally
+        {
+            CultureInfo.CurrentCulture = culture;
+            Console.SetError(new StreamWriter(Console.OpenStandardError()) { AutoFlush = true });
+        }
+        Assert.Equal("", log.ToString());
+        Assert.Same(button.GetComponent<TimeBonus>().NotActiveSprite, button.GetComponent<Image>().sprite);
+        Assert.False(button.GetComponent<Collider>().enabled);
+    }
+
+    /// <summary>The menu's daily bonus button, shut as the scene holds it.</summary>
+    static GameObject DailyBonus()
+    {
+        var button = Stage.Make("DailyBonus");
+        var bonus = button.AddComponent<TimeBonus>();
+        bonus.ActiveSprite = Stage.Blank("active");
+        bonus.NotActiveSprite = Stage.Blank("inactive");
+        button.AddComponent<Image>().sprite = bonus.NotActiveSprite;
+        button.AddComponent<BoxCollider>().enabled = false;
+        return button;
     }
 
     [Fact]
