@@ -27,9 +27,10 @@ public class TimeBonus : MonoBehaviour
     {
         // Parsing runs every frame. Days counts only whole days: 23h59m gives 0. A time saved
         // before the round-trip format is read in the current culture, as it was written.
+        string yTime = PlayerPrefs.GetString("YTime");
         System.DateTime oldTime;
-        if (!System.DateTime.TryParseExact(PlayerPrefs.GetString("YTime"), "o", System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.RoundtripKind, out oldTime))
-            oldTime = System.DateTime.Parse(PlayerPrefs.GetString("YTime"));
+        if (!System.DateTime.TryParseExact(yTime, "o", System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.RoundtripKind, out oldTime))
+            oldTime = System.DateTime.Parse(yTime);
         System.TimeSpan different = System.DateTime.Now.Subtract(oldTime);
 
         if (different.Days>0)

@@ -131,6 +131,7 @@ public class BonusTests : GameTest
         Assert.True(DateTime.Now - DateTime.Parse(PlayerPrefs.GetString("YTime")) < TimeSpan.FromMinutes(1));
 
         // The next session runs under another locale and reads the time taken under this one.
+        var error = Console.Error;
         var log = new StringWriter();
         Console.SetError(log);
         try
@@ -142,7 +143,7 @@ public class BonusTests : GameTest
         finally
         {
             CultureInfo.CurrentCulture = culture;
-            Console.SetError(new StreamWriter(Console.OpenStandardError()) { AutoFlush = true });
+            Console.SetError(error);
         }
         Assert.Equal("", log.ToString());
         Assert.Same(button.GetComponent<TimeBonus>().NotActiveSprite, button.GetComponent<Image>().sprite);
