@@ -21,7 +21,7 @@ public class TimerBonus : MonoBehaviour
     {
         // This value is read before the decrement, so the reload below happens on the frame after
         // time reaches zero or less.
-        float FreezonIntegerTimer = ButtonPlay.GetComponent<PlayBounus>().TimeFORTimer;
+        float timeBefore = ButtonPlay.GetComponent<PlayBounus>().TimeFORTimer;
         ButtonPlay.GetComponent<PlayBounus>().TimeFORTimer = ButtonPlay.GetComponent<PlayBounus>().TimeFORTimer - Time.deltaTime;
         timer = ButtonPlay.GetComponent<PlayBounus>().TimeFORTimer;
         timerr = Convert.ToString(timer);
@@ -43,7 +43,7 @@ public class TimerBonus : MonoBehaviour
             TimeUpSound.enabled = true;
             MoveWhile.enabled = false;
         }
-        if(FreezonIntegerTimer <= 0)
+        if(timeBefore <= 0)
         {
             SceneManager.LoadScene(0);
         }

@@ -18,9 +18,9 @@ public class TimerReload : MonoBehaviour {
     void Update()
     {
         
-        // vrement holds the time before this frame's subtraction, so the reload below waits one
+        // timeBefore holds the time before this frame's subtraction, so the reload below waits one
         // frame after the time-up branch.
-        float vrement = ButtonPlay.GetComponent<ButtonPlay>().TimeFORTimer;
+        float timeBefore = ButtonPlay.GetComponent<ButtonPlay>().TimeFORTimer;
         ButtonPlay.GetComponent<ButtonPlay>().TimeFORTimer -= Time.deltaTime;
         timer = ButtonPlay.GetComponent<ButtonPlay>().TimeFORTimer;
         timerr = Convert.ToString(timer);
@@ -48,7 +48,7 @@ public class TimerReload : MonoBehaviour {
 
 
         }
-        if (vrement <= 0)
+        if (timeBefore <= 0)
         {
             
             // Reloads the level by the build index held on ButtonPlay.
