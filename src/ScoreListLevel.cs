@@ -43,274 +43,274 @@ public class ScoreListLevel : MonoBehaviour
         }
 		// From stage 2 on, the rating is read once and matched with else-if. The result is the
 		// same as the level 1 block above.
-		int num1 = PlayerPrefs.GetInt("TreeTaked_stage" + 2);
-		if (num1 == 0)		{
+		int stage2Rating = PlayerPrefs.GetInt("TreeTaked_stage" + 2);
+		if (stage2Rating == 0)		{
 			// The number in each object name and the number in the prefs key rise together, one
 			// block per level. Stage 2 uses "TreeTaked_stage2" and ScoresMenu2.
 			GameObject.Find("Canvas/Backlevels/Levels/TicTacToe/ScoresMenu2").GetComponent<UnityEngine.UI.Image>().sprite = sprite0;
 		}
-		else if (num1 == 1)		{
+		else if (stage2Rating == 1)		{
 			GameObject.Find("Canvas/Backlevels/Levels/TicTacToe/ScoresMenu2").GetComponent<UnityEngine.UI.Image>().sprite = sprite1;
 		}
-		else if (num1 == 2)		{
+		else if (stage2Rating == 2)		{
 			GameObject.Find("Canvas/Backlevels/Levels/TicTacToe/ScoresMenu2").GetComponent<UnityEngine.UI.Image>().sprite = sprite2;
 		}
-		else if (num1 == 3)		{
+		else if (stage2Rating == 3)		{
 			GameObject.Find("Canvas/Backlevels/Levels/TicTacToe/ScoresMenu2").GetComponent<UnityEngine.UI.Image>().sprite = sprite3;
 		}
-		int num2 = PlayerPrefs.GetInt("TreeTaked_stage" + 3);
-		if (num2 == 0)		{
+		int stage3Rating = PlayerPrefs.GetInt("TreeTaked_stage" + 3);
+		if (stage3Rating == 0)		{
 			GameObject.Find("Canvas/Backlevels/Levels/SunsetinDelaware/ScoresMenu3").GetComponent<UnityEngine.UI.Image>().sprite = sprite0;
 		}
-		else if (num2 == 1)		{
+		else if (stage3Rating == 1)		{
 			GameObject.Find("Canvas/Backlevels/Levels/SunsetinDelaware/ScoresMenu3").GetComponent<UnityEngine.UI.Image>().sprite = sprite1;
 		}
-		else if (num2 == 2)		{
+		else if (stage3Rating == 2)		{
 			GameObject.Find("Canvas/Backlevels/Levels/SunsetinDelaware/ScoresMenu3").GetComponent<UnityEngine.UI.Image>().sprite = sprite2;
 		}
-		else if (num2 == 3)		{
+		else if (stage3Rating == 3)		{
 			GameObject.Find("Canvas/Backlevels/Levels/SunsetinDelaware/ScoresMenu3").GetComponent<UnityEngine.UI.Image>().sprite = sprite3;
 		}
-		int num3 = PlayerPrefs.GetInt("TreeTaked_stage" + 4);
-		if (num3 == 0)		{
+		int stage4Rating = PlayerPrefs.GetInt("TreeTaked_stage" + 4);
+		if (stage4Rating == 0)		{
 			GameObject.Find("Canvas/Backlevels/Levels/CubeWorld/ScoresMenu4").GetComponent<UnityEngine.UI.Image>().sprite = sprite0;
 		}
-		else if (num3 == 1)		{
+		else if (stage4Rating == 1)		{
 			GameObject.Find("Canvas/Backlevels/Levels/CubeWorld/ScoresMenu4").GetComponent<UnityEngine.UI.Image>().sprite = sprite1;
 		}
-		else if (num3 == 2)		{
+		else if (stage4Rating == 2)		{
 			GameObject.Find("Canvas/Backlevels/Levels/CubeWorld/ScoresMenu4").GetComponent<UnityEngine.UI.Image>().sprite = sprite2;
 		}
-		else if (num3 == 3)		{
+		else if (stage4Rating == 3)		{
 			GameObject.Find("Canvas/Backlevels/Levels/CubeWorld/ScoresMenu4").GetComponent<UnityEngine.UI.Image>().sprite = sprite3;
 		}
-		int num4 = PlayerPrefs.GetInt("TreeTaked_stage" + 5);
-		if (num4 == 0)		{
+		int stage5Rating = PlayerPrefs.GetInt("TreeTaked_stage" + 5);
+		if (stage5Rating == 0)		{
 			GameObject.Find("Canvas/Backlevels/Levels/TheDeadGarden/ScoresMenu5").GetComponent<UnityEngine.UI.Image>().sprite = sprite0;
 		}
-		else if (num4 == 1)		{
+		else if (stage5Rating == 1)		{
 			GameObject.Find("Canvas/Backlevels/Levels/TheDeadGarden/ScoresMenu5").GetComponent<UnityEngine.UI.Image>().sprite = sprite1;
 		}
-		else if (num4 == 2)		{
+		else if (stage5Rating == 2)		{
 			GameObject.Find("Canvas/Backlevels/Levels/TheDeadGarden/ScoresMenu5").GetComponent<UnityEngine.UI.Image>().sprite = sprite2;
 		}
-		else if (num4 == 3)		{
+		else if (stage5Rating == 3)		{
 			GameObject.Find("Canvas/Backlevels/Levels/TheDeadGarden/ScoresMenu5").GetComponent<UnityEngine.UI.Image>().sprite = sprite3;
 		}
-		int num5 = PlayerPrefs.GetInt("TreeTaked_stage" + 6);
-		if (num5 == 0)		{
+		int stage6Rating = PlayerPrefs.GetInt("TreeTaked_stage" + 6);
+		if (stage6Rating == 0)		{
 			GameObject.Find("Canvas/Backlevels/Levels/RedMirror/ScoresMenu6").GetComponent<UnityEngine.UI.Image>().sprite = sprite0;
 		}
-		else if (num5 == 1)		{
+		else if (stage6Rating == 1)		{
 			GameObject.Find("Canvas/Backlevels/Levels/RedMirror/ScoresMenu6").GetComponent<UnityEngine.UI.Image>().sprite = sprite1;
 		}
-		else if (num5 == 2)		{
+		else if (stage6Rating == 2)		{
 			GameObject.Find("Canvas/Backlevels/Levels/RedMirror/ScoresMenu6").GetComponent<UnityEngine.UI.Image>().sprite = sprite2;
 		}
-		else if (num5 == 3)		{
+		else if (stage6Rating == 3)		{
 			GameObject.Find("Canvas/Backlevels/Levels/RedMirror/ScoresMenu6").GetComponent<UnityEngine.UI.Image>().sprite = sprite3;
 		}
-		int num6 = PlayerPrefs.GetInt("TreeTaked_stage" + 7);
-		if (num6 == 0)		{
+		int stage7Rating = PlayerPrefs.GetInt("TreeTaked_stage" + 7);
+		if (stage7Rating == 0)		{
 			GameObject.Find("Canvas/Backlevels/Levels/InTheWoods/ScoresMenu7").GetComponent<UnityEngine.UI.Image>().sprite = sprite0;
 		}
-		else if (num6 == 1)		{
+		else if (stage7Rating == 1)		{
 			GameObject.Find("Canvas/Backlevels/Levels/InTheWoods/ScoresMenu7").GetComponent<UnityEngine.UI.Image>().sprite = sprite1;
 		}
-		else if (num6 == 2)		{
+		else if (stage7Rating == 2)		{
 			GameObject.Find("Canvas/Backlevels/Levels/InTheWoods/ScoresMenu7").GetComponent<UnityEngine.UI.Image>().sprite = sprite2;
 		}
-		else if (num6 == 3)		{
+		else if (stage7Rating == 3)		{
 			GameObject.Find("Canvas/Backlevels/Levels/InTheWoods/ScoresMenu7").GetComponent<UnityEngine.UI.Image>().sprite = sprite3;
 		}
 		// Stage 8 reads "TreeTaked_stage8" and writes to ScoresMenu8 under Crater. The blocks must
 		// be updated together if a level is renamed or reordered.
-		int num7 = PlayerPrefs.GetInt("TreeTaked_stage" + 8);
-		if (num7 == 0)
+		int stage8Rating = PlayerPrefs.GetInt("TreeTaked_stage" + 8);
+		if (stage8Rating == 0)
 		{
 			GameObject.Find("Canvas/Backlevels/Levels/Crater/ScoresMenu8").GetComponent<UnityEngine.UI.Image>().sprite = sprite0;
 		}
-		else if (num7 == 1)
+		else if (stage8Rating == 1)
 		{
 			GameObject.Find("Canvas/Backlevels/Levels/Crater/ScoresMenu8").GetComponent<UnityEngine.UI.Image>().sprite = sprite1;
 		}
-		else if (num7 == 2)
+		else if (stage8Rating == 2)
 		{
 			GameObject.Find("Canvas/Backlevels/Levels/Crater/ScoresMenu8").GetComponent<UnityEngine.UI.Image>().sprite = sprite2;
 		}
-		else if (num7 == 3)
+		else if (stage8Rating == 3)
 		{
 			GameObject.Find("Canvas/Backlevels/Levels/Crater/ScoresMenu8").GetComponent<UnityEngine.UI.Image>().sprite = sprite3;
 		}
-		int num8 = PlayerPrefs.GetInt("TreeTaked_stage" + 9);
-		if (num8 == 0)
+		int stage9Rating = PlayerPrefs.GetInt("TreeTaked_stage" + 9);
+		if (stage9Rating == 0)
 		{
 			GameObject.Find("Canvas/Backlevels/Levels/GroundFloor/ScoresMenu9").GetComponent<UnityEngine.UI.Image>().sprite = sprite0;
 		}
-		else if (num8 == 1)
+		else if (stage9Rating == 1)
 		{
 			GameObject.Find("Canvas/Backlevels/Levels/GroundFloor/ScoresMenu9").GetComponent<UnityEngine.UI.Image>().sprite = sprite1;
 		}
-		else if (num8 == 2)
+		else if (stage9Rating == 2)
 		{
 			GameObject.Find("Canvas/Backlevels/Levels/GroundFloor/ScoresMenu9").GetComponent<UnityEngine.UI.Image>().sprite = sprite2;
 		}
-		else if (num8 == 3)
+		else if (stage9Rating == 3)
 		{
 			GameObject.Find("Canvas/Backlevels/Levels/GroundFloor/ScoresMenu9").GetComponent<UnityEngine.UI.Image>().sprite = sprite3;
 		}
-		int num9 = PlayerPrefs.GetInt("TreeTaked_stage" + 10);
-		if (num9 == 0)
+		int stage10Rating = PlayerPrefs.GetInt("TreeTaked_stage" + 10);
+		if (stage10Rating == 0)
 		{
 			GameObject.Find("Canvas/Backlevels/Levels/NeonRacer/ScoresMenu10").GetComponent<UnityEngine.UI.Image>().sprite = sprite0;
 		}
-		else if (num9 == 1)
+		else if (stage10Rating == 1)
 		{
 			GameObject.Find("Canvas/Backlevels/Levels/NeonRacer/ScoresMenu10").GetComponent<UnityEngine.UI.Image>().sprite = sprite1;
 		}
-		else if (num9 == 2)
+		else if (stage10Rating == 2)
 		{
 			GameObject.Find("Canvas/Backlevels/Levels/NeonRacer/ScoresMenu10").GetComponent<UnityEngine.UI.Image>().sprite = sprite2;
 		}
-		else if (num9 == 3)
+		else if (stage10Rating == 3)
 		{
 			GameObject.Find("Canvas/Backlevels/Levels/NeonRacer/ScoresMenu10").GetComponent<UnityEngine.UI.Image>().sprite = sprite3;
 		}
-		int num10 = PlayerPrefs.GetInt("TreeTaked_stage" + 11);
-		if (num10 == 0)
+		int stage11Rating = PlayerPrefs.GetInt("TreeTaked_stage" + 11);
+		if (stage11Rating == 0)
 		{
 			GameObject.Find("Canvas/Backlevels/Levels/GreenLands/ScoresMenu11").GetComponent<UnityEngine.UI.Image>().sprite = sprite0;
 		}
-		else if (num10 == 1)
+		else if (stage11Rating == 1)
 		{
 			GameObject.Find("Canvas/Backlevels/Levels/GreenLands/ScoresMenu11").GetComponent<UnityEngine.UI.Image>().sprite = sprite1;
 		}
-		else if (num10 == 2)
+		else if (stage11Rating == 2)
 		{
 			GameObject.Find("Canvas/Backlevels/Levels/GreenLands/ScoresMenu11").GetComponent<UnityEngine.UI.Image>().sprite = sprite2;
 		}
-		else if (num10 == 3)
+		else if (stage11Rating == 3)
 		{
 			GameObject.Find("Canvas/Backlevels/Levels/GreenLands/ScoresMenu11").GetComponent<UnityEngine.UI.Image>().sprite = sprite3;
 		}
-		int num11 = PlayerPrefs.GetInt("TreeTaked_stage" + 12);
-		if (num11 == 0)
+		int stage12Rating = PlayerPrefs.GetInt("TreeTaked_stage" + 12);
+		if (stage12Rating == 0)
 		{
 			GameObject.Find("Canvas/Backlevels/Levels/Seasons/ScoresMenu12").GetComponent<UnityEngine.UI.Image>().sprite = sprite0;
 		}
-		else if (num11 == 1)
+		else if (stage12Rating == 1)
 		{
 			GameObject.Find("Canvas/Backlevels/Levels/Seasons/ScoresMenu12").GetComponent<UnityEngine.UI.Image>().sprite = sprite1;
 		}
-		else if (num11 == 2)
+		else if (stage12Rating == 2)
 		{
 			GameObject.Find("Canvas/Backlevels/Levels/Seasons/ScoresMenu12").GetComponent<UnityEngine.UI.Image>().sprite = sprite2;
 		}
-		else if (num11 == 3)
+		else if (stage12Rating == 3)
 		{
 			GameObject.Find("Canvas/Backlevels/Levels/Seasons/ScoresMenu12").GetComponent<UnityEngine.UI.Image>().sprite = sprite3;
 		}
-		int num12 = PlayerPrefs.GetInt("TreeTaked_stage" + 13);
-		if (num12 == 0)
+		int stage13Rating = PlayerPrefs.GetInt("TreeTaked_stage" + 13);
+		if (stage13Rating == 0)
 		{
 			GameObject.Find("Canvas/Backlevels/Levels/SomethingRed/ScoresMenu13").GetComponent<UnityEngine.UI.Image>().sprite = sprite0;
 		}
-		else if (num12 == 1)
+		else if (stage13Rating == 1)
 		{
 			GameObject.Find("Canvas/Backlevels/Levels/SomethingRed/ScoresMenu13").GetComponent<UnityEngine.UI.Image>().sprite = sprite1;
 		}
-		else if (num12 == 2)
+		else if (stage13Rating == 2)
 		{
 			GameObject.Find("Canvas/Backlevels/Levels/SomethingRed/ScoresMenu13").GetComponent<UnityEngine.UI.Image>().sprite = sprite2;
 		}
-		else if (num12 == 3)
+		else if (stage13Rating == 3)
 		{
 			GameObject.Find("Canvas/Backlevels/Levels/SomethingRed/ScoresMenu13").GetComponent<UnityEngine.UI.Image>().sprite = sprite3;
 		}
-		int num13 = PlayerPrefs.GetInt("TreeTaked_stage" + 14);
-		if (num13 == 0)
+		int stage14Rating = PlayerPrefs.GetInt("TreeTaked_stage" + 14);
+		if (stage14Rating == 0)
 		{
 			GameObject.Find("Canvas/Backlevels/Levels/CANDYLAND/ScoresMenu14").GetComponent<UnityEngine.UI.Image>().sprite = sprite0;
 		}
-		else if (num13 == 1)
+		else if (stage14Rating == 1)
 		{
 			GameObject.Find("Canvas/Backlevels/Levels/CANDYLAND/ScoresMenu14").GetComponent<UnityEngine.UI.Image>().sprite = sprite1;
 		}
-		else if (num13 == 2)
+		else if (stage14Rating == 2)
 		{
 			GameObject.Find("Canvas/Backlevels/Levels/CANDYLAND/ScoresMenu14").GetComponent<UnityEngine.UI.Image>().sprite = sprite2;
 		}
-		else if (num13 == 3)
+		else if (stage14Rating == 3)
 		{
 			GameObject.Find("Canvas/Backlevels/Levels/CANDYLAND/ScoresMenu14").GetComponent<UnityEngine.UI.Image>().sprite = sprite3;
 		}
-		int num14 = PlayerPrefs.GetInt("TreeTaked_stage" + 15);
-		if (num14 == 0)
+		int stage15Rating = PlayerPrefs.GetInt("TreeTaked_stage" + 15);
+		if (stage15Rating == 0)
 		{
 			GameObject.Find("Canvas/Backlevels/Levels/SpaceMaze/ScoresMenu15").GetComponent<UnityEngine.UI.Image>().sprite = sprite0;
 		}
-		else if (num14 == 1)
+		else if (stage15Rating == 1)
 		{
 			GameObject.Find("Canvas/Backlevels/Levels/SpaceMaze/ScoresMenu15").GetComponent<UnityEngine.UI.Image>().sprite = sprite1;
 		}
-		else if (num14 == 2)
+		else if (stage15Rating == 2)
 		{
 			GameObject.Find("Canvas/Backlevels/Levels/SpaceMaze/ScoresMenu15").GetComponent<UnityEngine.UI.Image>().sprite = sprite2;
 		}
-		else if (num14 == 3)
+		else if (stage15Rating == 3)
 		{
 			GameObject.Find("Canvas/Backlevels/Levels/SpaceMaze/ScoresMenu15").GetComponent<UnityEngine.UI.Image>().sprite = sprite3;
 		}
-		int num15 = PlayerPrefs.GetInt("TreeTaked_stage" + 16);
-		if (num15 == 0)
+		int stage16Rating = PlayerPrefs.GetInt("TreeTaked_stage" + 16);
+		if (stage16Rating == 0)
 		{
 			GameObject.Find("Canvas/Backlevels/Levels/Calming/ScoresMenu16").GetComponent<UnityEngine.UI.Image>().sprite = sprite0;
 		}
-		else if (num15 == 1)
+		else if (stage16Rating == 1)
 		{
 			GameObject.Find("Canvas/Backlevels/Levels/Calming/ScoresMenu16").GetComponent<UnityEngine.UI.Image>().sprite = sprite1;
 		}
-		else if (num15 == 2)
+		else if (stage16Rating == 2)
 		{
 			GameObject.Find("Canvas/Backlevels/Levels/Calming/ScoresMenu16").GetComponent<UnityEngine.UI.Image>().sprite = sprite2;
 		}
-		else if (num15 == 3)
+		else if (stage16Rating == 3)
 		{
 			GameObject.Find("Canvas/Backlevels/Levels/Calming/ScoresMenu16").GetComponent<UnityEngine.UI.Image>().sprite = sprite3;
 		}
-		int num16 = PlayerPrefs.GetInt("TreeTaked_stage" + 17);
-		if (num16 == 0)
+		int stage17Rating = PlayerPrefs.GetInt("TreeTaked_stage" + 17);
+		if (stage17Rating == 0)
 		{
 			GameObject.Find("Canvas/Backlevels/Levels/CherryBoom/ScoresMenu17").GetComponent<UnityEngine.UI.Image>().sprite = sprite0;
 		}
-		else if (num16 == 1)
+		else if (stage17Rating == 1)
 		{
 			GameObject.Find("Canvas/Backlevels/Levels/CherryBoom/ScoresMenu17").GetComponent<UnityEngine.UI.Image>().sprite = sprite1;
 		}
-		else if (num16 == 2)
+		else if (stage17Rating == 2)
 		{
 			GameObject.Find("Canvas/Backlevels/Levels/CherryBoom/ScoresMenu17").GetComponent<UnityEngine.UI.Image>().sprite = sprite2;
 		}
-		else if (num16 == 3)
+		else if (stage17Rating == 3)
 		{
 			GameObject.Find("Canvas/Backlevels/Levels/CherryBoom/ScoresMenu17").GetComponent<UnityEngine.UI.Image>().sprite = sprite3;
 		}
 		// Stage 18 is the last level read here. A new level needs its own block with the next key
 		// number and its own object path.
-		int num17 = PlayerPrefs.GetInt("TreeTaked_stage" + 18);
-		if (num17 == 0)
+		int stage18Rating = PlayerPrefs.GetInt("TreeTaked_stage" + 18);
+		if (stage18Rating == 0)
 		{
 			GameObject.Find("Canvas/Backlevels/Levels/Industrial/ScoresMenu18").GetComponent<UnityEngine.UI.Image>().sprite = sprite0;
 		}
-		else if (num17 == 1)
+		else if (stage18Rating == 1)
 		{
 			GameObject.Find("Canvas/Backlevels/Levels/Industrial/ScoresMenu18").GetComponent<UnityEngine.UI.Image>().sprite = sprite1;
 		}
-		else if (num17 == 2)
+		else if (stage18Rating == 2)
 		{
 			GameObject.Find("Canvas/Backlevels/Levels/Industrial/ScoresMenu18").GetComponent<UnityEngine.UI.Image>().sprite = sprite2;
 		}
-		else if (num17 == 3)
+		else if (stage18Rating == 3)
 		{
 			GameObject.Find("Canvas/Backlevels/Levels/Industrial/ScoresMenu18").GetComponent<UnityEngine.UI.Image>().sprite = sprite3;
 		}
