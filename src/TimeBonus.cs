@@ -31,9 +31,9 @@ public class TimeBonus : MonoBehaviour
         System.DateTime oldTime;
         if (!System.DateTime.TryParseExact(yTime, "o", System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.RoundtripKind, out oldTime))
             oldTime = System.DateTime.Parse(yTime);
-        System.TimeSpan different = System.DateTime.Now.Subtract(oldTime);
+        System.TimeSpan difference = System.DateTime.Now.Subtract(oldTime);
 
-        if (different.Days>0)
+        if (difference.Days>0)
         {
             gameObject.GetComponent<Image>().sprite = ActiveSprite;
             gameObject.GetComponent<Collider>().enabled = true;

@@ -13,7 +13,7 @@ public class TreeCollider : MonoBehaviour {
     public IndexScore ScoreIndex;
 
     public int rotSpeed;
-    private int indexx;
+    private int treeCount;
     void FixedUpdate()
     {
 
@@ -31,18 +31,18 @@ public class TreeCollider : MonoBehaviour {
         
         // The counter lives on a shared IndexScore so all trees in the level add to one total.
         ScoreIndex.GetComponent<IndexScore>().IndexOfScore += 1;
-        indexx = ScoreIndex.GetComponent<IndexScore>().IndexOfScore;
+        treeCount = ScoreIndex.GetComponent<IndexScore>().IndexOfScore;
 
         // Only counts 1 to 3 change the sprite; a fourth tree leaves it on sprite2.
-        if (indexx == 1)
+        if (treeCount == 1)
         {
             ScoreText.GetComponent<Image>().sprite = sprite0;
         }
-        if (indexx == 2)
+        if (treeCount == 2)
         {
             ScoreText.GetComponent<Image>().sprite = sprite1;
         }
-        if (indexx == 3)
+        if (treeCount == 3)
         {
             ScoreText.GetComponent<Image>().sprite = sprite2;
         }
