@@ -9,8 +9,7 @@ public class CoinInMenu : MonoBehaviour
     {
 
         // Read every frame so purchases show at once in the menu.
-        string ss = Convert.ToString(PlayerPrefs.GetInt("Coins"));
-        gameObject.GetComponent<Text>().text = ss;
+        gameObject.GetComponent<Text>().text = Convert.ToString(PlayerPrefs.GetInt("Coins"));
 
     }
 }

@@ -31,13 +31,11 @@ public class Yes : MonoBehaviour
             // The unlock flag is written before the coins are taken. Other code reads "UnlockLvl"
             // plus the stage number.
             PlayerPrefs.SetInt("UnlockLvl11", 1);
-            int CoinAmount = PlayerPrefs.GetInt("Coins");
             // Example: 1200 coins minus 1000 leaves 200. The price check above keeps the result
             // from going below 0.
-            PlayerPrefs.SetInt("Coins", CoinAmount - 1000);
+            PlayerPrefs.SetInt("Coins", PlayerPrefs.GetInt("Coins") - 1000);
             // The meter is refreshed from the stored value, so it shows exactly what was saved.
-            string CoinAmounttttt = System.Convert.ToString(PlayerPrefs.GetInt("Coins"));
-            CoinOMeter.GetComponent<Text>().text = CoinAmounttttt;
+            CoinOMeter.GetComponent<Text>().text = System.Convert.ToString(PlayerPrefs.GetInt("Coins"));
             YES.SetActive(false);
             NO.SetActive(false);
             
@@ -46,10 +44,8 @@ public class Yes : MonoBehaviour
         {
             UnlockSound.Play();
             PlayerPrefs.SetInt("UnlockLvl12", 1);
-            int CoinAmount = PlayerPrefs.GetInt("Coins");
-            PlayerPrefs.SetInt("Coins", CoinAmount - 1500);
-            string CoinAmounttttt = System.Convert.ToString(PlayerPrefs.GetInt("Coins"));
-            CoinOMeter.GetComponent<Text>().text = CoinAmounttttt;
+            PlayerPrefs.SetInt("Coins", PlayerPrefs.GetInt("Coins") - 1500);
+            CoinOMeter.GetComponent<Text>().text = System.Convert.ToString(PlayerPrefs.GetInt("Coins"));
             YES.SetActive(false);
             NO.SetActive(false);
          
@@ -58,10 +54,8 @@ public class Yes : MonoBehaviour
         {
             UnlockSound.Play();
             PlayerPrefs.SetInt("UnlockLvl13", 1);
-            int CoinAmount = PlayerPrefs.GetInt("Coins");
-            PlayerPrefs.SetInt("Coins", CoinAmount - 2000);
-            string CoinAmounttttt = System.Convert.ToString(PlayerPrefs.GetInt("Coins"));
-            CoinOMeter.GetComponent<Text>().text = CoinAmounttttt;
+            PlayerPrefs.SetInt("Coins", PlayerPrefs.GetInt("Coins") - 2000);
+            CoinOMeter.GetComponent<Text>().text = System.Convert.ToString(PlayerPrefs.GetInt("Coins"));
             YES.SetActive(false);
             NO.SetActive(false);
 
@@ -70,10 +64,8 @@ public class Yes : MonoBehaviour
         {
             UnlockSound.Play();
             PlayerPrefs.SetInt("UnlockLvl14", 1);
-            int CoinAmount = PlayerPrefs.GetInt("Coins");
-            PlayerPrefs.SetInt("Coins", CoinAmount - 2500);
-            string CoinAmounttttt = System.Convert.ToString(PlayerPrefs.GetInt("Coins"));
-            CoinOMeter.GetComponent<Text>().text = CoinAmounttttt;
+            PlayerPrefs.SetInt("Coins", PlayerPrefs.GetInt("Coins") - 2500);
+            CoinOMeter.GetComponent<Text>().text = System.Convert.ToString(PlayerPrefs.GetInt("Coins"));
             YES.SetActive(false);
             NO.SetActive(false);
 
@@ -82,10 +74,8 @@ public class Yes : MonoBehaviour
         {
             UnlockSound.Play();
             PlayerPrefs.SetInt("UnlockLvl15", 1);
-            int CoinAmount = PlayerPrefs.GetInt("Coins");
-            PlayerPrefs.SetInt("Coins", CoinAmount - 3000);
-            string CoinAmounttttt = System.Convert.ToString(PlayerPrefs.GetInt("Coins"));
-            CoinOMeter.GetComponent<Text>().text = CoinAmounttttt;
+            PlayerPrefs.SetInt("Coins", PlayerPrefs.GetInt("Coins") - 3000);
+            CoinOMeter.GetComponent<Text>().text = System.Convert.ToString(PlayerPrefs.GetInt("Coins"));
             YES.SetActive(false);
             NO.SetActive(false);
 
