@@ -10,7 +10,6 @@ public class Levo_Povorot_Shara : MonoBehaviour
     /// </summary>
     void OnMouseDown()
     {
-        var quat = Quaternion.AngleAxis(-90, Vector3.up);
-        shar.transform.rotation *= quat;
+        shar.transform.rotation *= Quaternion.AngleAxis(-90, Vector3.up);
     }
 }

@@ -8,7 +8,6 @@ public class Pravo_Povorot_Shara : MonoBehaviour
     {
         // This is the mirror of the left-turn script: the ball turns +90 degrees relative to its
         // current heading.
-        var quat = Quaternion.AngleAxis(90, Vector3.up);
-        shar.transform.rotation *= quat;
+        shar.transform.rotation *= Quaternion.AngleAxis(90, Vector3.up);
     }
 }

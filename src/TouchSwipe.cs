@@ -17,15 +17,13 @@ public class TouchSwipe : MonoBehaviour, IDragHandler, IBeginDragHandler
         {
             if (eventData.delta.x > 0)
             {
-                var quat = Quaternion.AngleAxis(90, Vector3.up);
-                Sphere.transform.rotation = quat;
+                Sphere.transform.rotation = Quaternion.AngleAxis(90, Vector3.up);
                 Debug.Log("Right");
             }
             else
             {
 
-                var quat = Quaternion.AngleAxis(-90, Vector3.up);
-                Sphere.transform.rotation = quat;
+                Sphere.transform.rotation = Quaternion.AngleAxis(-90, Vector3.up);
                 Debug.Log("Left");
             }
         }
@@ -35,14 +33,12 @@ public class TouchSwipe : MonoBehaviour, IDragHandler, IBeginDragHandler
             // heading.
             if (eventData.delta.y > 0)
             {
-                var quat = Quaternion.AngleAxis(0, Vector3.up);
-                Sphere.transform.rotation = quat;
+                Sphere.transform.rotation = Quaternion.AngleAxis(0, Vector3.up);
                 Debug.Log("Up");
             }
             else
             {
-                var quat = Quaternion.AngleAxis(-180, Vector3.up);
-                Sphere.transform.rotation = quat;
+                Sphere.transform.rotation = Quaternion.AngleAxis(-180, Vector3.up);
                 Debug.Log("Down");
             }
         }
