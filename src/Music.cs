@@ -8,7 +8,7 @@ public class Music : MonoBehaviour
     /// This is static, so it survives scene loads. Only the first Music to start plays, and any
     /// later one stops its own source and is destroyed.
     /// </summary>
-    public static bool muze;
+    public static bool started;
 
     // Use this for initialization
     void Start()
@@ -16,9 +16,9 @@ public class Music : MonoBehaviour
 
 
 
-        if (muze == false) {
+        if (started == false) {
             audioa.Play();
-            muze = true;
+            started = true;
         }
         else
         {

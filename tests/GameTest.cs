@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.SceneManagement;
 using Xunit;
 
-// The scripts share static state (PlayerPrefs, Engine, Advertisement, Music.muze): one test at a time.
+// The scripts share static state (PlayerPrefs, Engine, Advertisement, Music.started): one test at a time.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 /// <summary>Each test starts a fresh player with no saved preferences.</summary>
@@ -12,7 +12,7 @@ public abstract class GameTest
     {
         Engine.Reset();
         PlayerPrefs.DeleteAll();
-        Music.muze = false;
+        Music.started = false;
     }
 
     protected static void Frames(int count, float deltaTime = 0.02f)
